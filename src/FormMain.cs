@@ -57,6 +57,8 @@ namespace WinMousePose
 
             timer1.Enabled = true;
 
+            // Applies the saved settings once at start, as each later change does.
+            mConfig_Changed();
         }
 
         void mConfig_Changed()
