@@ -12,6 +12,12 @@ namespace WinMousePose
 				InitializeComponent();
 		}
 
+		// Showing the keys must not take the focus from the window the user is typing in.
+		protected override bool ShowWithoutActivation
+		{
+			get { return true; }
+		}
+
 		public void SetText(string text)
 		{
 			lblKeys.Text = text;
