@@ -217,6 +217,8 @@ namespace WinMousePose
            
                     cirCount--;
                 }
+                pen.Dispose();
+                g.Dispose();
             }
             else
             {
