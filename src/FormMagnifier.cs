@@ -58,6 +58,7 @@ namespace WinMousePose
             // change or the window keeps its old outline.
             path.AddEllipse(this.ClientRectangle);
             this.Region = new Region(path);
+            path.Dispose();
         }
 
         void mConfig_Changed()
@@ -100,11 +101,14 @@ namespace WinMousePose
 
             // The glass overlay is drawn last so it sits over the magnified pixels.
             g.DrawImage(mImageMagnifier, 0, 0, this.Width, this.Height);
+            g.Dispose();
 
             Graphics g1 = this.CreateGraphics();
             // Painting goes straight to the window rather than through Paint, so the Paint handler
             // stays empty. The next timer tick redraws anything that gets covered.
             g1.DrawImage(mBufferImage, 0, 0, this.Width, this.Height);
+            g1.Dispose();
+            mBufferImage.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -77,6 +78,8 @@ namespace WinMousePose.Tests
                 Run.Pump();
                 Assert.True(mag.Visible);
                 Assert.Equal(new Rectangle(310, 310, 200, 200), mag.Bounds);
+                // Each frame's bitmap is released once drawn, so frames don't pile up in memory.
+                Assert.Throws<ArgumentException>(() => Run.Get<Image>(mag, "mBufferImage").Width);
 
                 run.Click("btnMag");
                 Assert.True(mag.IsDisposed);
