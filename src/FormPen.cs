@@ -62,7 +62,7 @@ namespace WinMousePose
             this.mConfig_Changed();
 
             //'画笔随鼠标动的定时器
-            this._timer = new Timer { Interval = 10, Enabled = true };
+            this._timer = new Timer(this.components) { Interval = 10, Enabled = true };
             this._timer.Tick += new EventHandler(this.Timer_Tick);
         }
 
@@ -116,6 +116,7 @@ namespace WinMousePose
             // whose diameter is PenSize.
             path.AddEllipse(0, 0, this.Width, this.Height);
             Region rg = new Region(path);
+            path.Dispose();
 
             this.Region = rg;
         }
@@ -176,6 +177,8 @@ namespace WinMousePose
                 // about as wide as the spot.
                 Pen p = new Pen(this.penColor, this.mConfig.PenSize);
                 g.DrawLine(p, this.lastPoint, this.currentPoint);
+                p.Dispose();
+                g.Dispose();
             }
         }
 
