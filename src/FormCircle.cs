@@ -35,6 +35,8 @@ namespace WinMousePose
 
         	region2.Xor(path3);
 			this.Region =region2;
+			path2.Dispose();
+			path3.Dispose();
 		}
 
 		private System.ComponentModel.IContainer components = null;

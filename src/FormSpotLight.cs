@@ -44,6 +44,7 @@ namespace WinMousePose
 
 			Region region = new Region(new Rectangle(0, 0, Width, Height));
 			region.Exclude(path);
+			path.Dispose();
 			this.Region = region;
 		}
 
