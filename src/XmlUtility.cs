@@ -11,20 +11,22 @@ namespace WinMousePose
 			{			
 						Type dataType = data.GetType();
 						XmlSerializer serializer = new XmlSerializer(dataType);
-						XmlTextWriter writer = new XmlTextWriter(fileName, Encoding.UTF8);
-						writer.Formatting = Formatting.Indented;
-						serializer.Serialize(writer, data);
-						writer.Close();
+						using (XmlTextWriter writer = new XmlTextWriter(fileName, Encoding.UTF8))
+						{
+							writer.Formatting = Formatting.Indented;
+							serializer.Serialize(writer, data);
+						}
 			}
 
 			public static object Deserialize(System.Type type, string fileName)
 			{
 				XmlSerializer serializer = new XmlSerializer(type);
-				XmlTextReader reader = new XmlTextReader(fileName);
-				reader.XmlResolver = null;
-				object obj = serializer.Deserialize(reader);
-				reader.Close();
-				return obj;
+				using (XmlTextReader reader = new XmlTextReader(fileName))
+				{
+					reader.XmlResolver = null;
+					object obj = serializer.Deserialize(reader);
+					return obj;
+				}
 			}
 	}
 }
