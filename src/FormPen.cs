@@ -15,7 +15,7 @@ namespace WinMousePose
         /// <summary>
         /// 全屏幕背景层
         /// </summary>
-        private PaperForm _hallo;
+        private PaperForm _layer;
 
         /// <summary>
         /// 定时器
@@ -35,7 +35,7 @@ namespace WinMousePose
         /// <summary>
         /// 鼠标按下的标志
         /// </summary>
-        private bool isKeyDown = false;
+        private bool isMouseDown = false;
 
         private Point lastPoint;
         private Point currentPoint;
@@ -58,7 +58,7 @@ namespace WinMousePose
 
             // The layer has to exist before mConfig_Changed runs, because that method sets the
             // layer's opacity.
-            this._hallo = new PaperForm();
+            this._layer = new PaperForm();
             this.mConfig_Changed();
 
             //'画笔随鼠标动的定时器
@@ -73,7 +73,7 @@ namespace WinMousePose
         {
             // Every setting is applied here, both at startup and on each Changed event, so a
             // change takes effect live without recreating the forms.
-            this._hallo.Opacity = this.mConfig.PenOptcity;
+            this._layer.Opacity = this.mConfig.PenOptcity;
             this.penColor = Color.FromArgb(this.mConfig.PenColor);
             // The back colour is set to the pen colour. If PenColor were black, it would match the
             // TransparencyKey set in InitializeComponent and the spot would disappear.
@@ -99,7 +99,7 @@ namespace WinMousePose
         /// </summary>
         public void SetLayerTopMost()
         {
-            this._hallo.TopMost = true;
+            this._layer.TopMost = true;
             this.TopMost = true;
         }
         private void FormPen_Paint(object sender, PaintEventArgs e)
@@ -134,7 +134,7 @@ namespace WinMousePose
             Point currentPoint = new Point(Cursor.Position.X, Cursor.Position.Y);
             this.lastPoint = currentPoint;
             this.currentPoint = currentPoint;
-            this.isKeyDown = true;
+            this.isMouseDown = true;
         }
 
         private void FormPen_MouseMove(object sender, MouseEventArgs e)
@@ -150,7 +150,7 @@ namespace WinMousePose
         {
             // Clearing the flag stops the 50 ms timer from adding segments. The next MouseDown
             // resets both points, so no line bridges the gap between strokes.
-            this.isKeyDown = false;
+            this.isMouseDown = false;
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace WinMousePose
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>        
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (this.isKeyDown)
+            if (this.isMouseDown)
             {
                 // Cursor.Position is in screen coordinates, and the line is drawn on the
                 // full-screen layer, so the two must share that origin.
@@ -172,7 +172,7 @@ namespace WinMousePose
                 this.currentPoint = currentPoint;
                 // This draws straight onto the layer's surface outside any Paint handler, so
                 // nothing here keeps the lines if the layer is repainted.
-                Graphics g = this._hallo.CreateGraphics();
+                Graphics g = this._layer.CreateGraphics();
                 // The line width is PenSize, the same value as the spot's diameter, so a stroke is
                 // about as wide as the spot.
                 Pen p = new Pen(this.penColor, this.mConfig.PenSize);
@@ -199,7 +199,7 @@ namespace WinMousePose
         private void FormPen_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The background layer is a separate window, so it is closed along with this form.
-            this._hallo.Close();
+            this._layer.Close();
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace WinMousePose
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void FormPen_Load(System.Object sender, System.EventArgs e)
         {
-            this._hallo.Show();
+            this._layer.Show();
             this.TopMost = true;
         }
 

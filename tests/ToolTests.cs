@@ -42,7 +42,7 @@ namespace WinMousePose.Tests
                 run.Click("btnHighlight");
                 run.Click("btnPen");
                 FormPen pen = run.Bar.penForm;
-                Form paper = Run.Get<PaperForm>(pen, "_hallo");
+                Form paper = Run.Get<PaperForm>(pen, "_layer");
                 Assert.True(pen.Visible);
                 Assert.True(paper.Visible);
                 Assert.Equal(Screen.PrimaryScreen.Bounds, paper.Bounds);
