@@ -131,7 +131,7 @@ namespace WinMousePose
         {
             // The stroke starts at the screen position of the cursor, not at e.Location, because e
             // is relative to this small window while drawing happens on the full-screen layer.
-            Point currentPoint = new Point(Cursor.Position.X, Cursor.Position.Y);
+            Point currentPoint = Cursor.Position;
             this.lastPoint = currentPoint;
             this.currentPoint = currentPoint;
             this.isMouseDown = true;
@@ -164,7 +164,7 @@ namespace WinMousePose
             {
                 // Cursor.Position is in screen coordinates, and the line is drawn on the
                 // full-screen layer, so the two must share that origin.
-                Point currentPoint = new Point(Cursor.Position.X, Cursor.Position.Y);
+                Point currentPoint = Cursor.Position;
                 // Move the previous end point to the start before reading the new one, so each 50
                 // ms tick draws only the segment travelled since the last tick and the strokes
                 // join up.
