@@ -9,8 +9,7 @@ namespace WinMousePose
 	{		
 			public static void Serialize(object data, string fileName)
 			{			
-						Type dataType = data.GetType();
-						XmlSerializer serializer = new XmlSerializer(dataType);
+						XmlSerializer serializer = new XmlSerializer(data.GetType());
 						using (XmlTextWriter writer = new XmlTextWriter(fileName, Encoding.UTF8))
 						{
 							writer.Formatting = Formatting.Indented;
@@ -24,8 +23,7 @@ namespace WinMousePose
 				using (XmlTextReader reader = new XmlTextReader(fileName))
 				{
 					reader.XmlResolver = null;
-					object obj = serializer.Deserialize(reader);
-					return obj;
+					return serializer.Deserialize(reader);
 				}
 			}
 	}
