@@ -158,11 +158,10 @@ namespace WinMousePose
         {
             if (this.enableShowKeyStrokes)
             {
-                String tmpStr = "";
                 // The text is stored only when it contains a modifier name, so plain typing alone
                 // shows nothing. Once a modifier is stored, every later key is appended until
                 // timer2 clears it.
-                tmpStr = this.cacheStr + pushStr;
+                String tmpStr = this.cacheStr + pushStr;
                 if (tmpStr.IndexOf("Ctrl") >= 0
                     || tmpStr.IndexOf("Shift") >= 0
                     || tmpStr.IndexOf("Win") >= 0
