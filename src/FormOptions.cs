@@ -15,21 +15,21 @@ namespace WinMousePose
             InitializeComponent();
 
             // The controls are filled before mConfig is set, so filling them changes no setting.
-            this.numHighlightSpotSize.Value = (decimal)theConfig.HighlightSpotSize;
+            this.numHighlightSpotSize.Value = theConfig.HighlightSpotSize;
             this.btnHighlightSpotColor.BackColor = Color.FromArgb(theConfig.HighlightSpotColor);
             this.numHighlightOptcity.Value = (decimal)theConfig.HighlightOptcity;
             this.btnClickAnimationLeftColor.BackColor = Color.FromArgb(theConfig.ClickAnimationLeftColor);
             this.btnClickAnimationRightColor.BackColor = Color.FromArgb(theConfig.ClickAnimationRightColor);
             this.chkClockAnimationVisible.Checked = theConfig.ClockAnimationVisible;
-            this.numShowKeyDisplayTime.Value = (decimal)theConfig.ShowKeyDisplayTime;
-            this.numShowKeyFontSize.Value = (decimal)theConfig.ShowKeyFontSize;
-            this.numSpotlightSize.Value = (decimal)theConfig.SpotlightSize;
+            this.numShowKeyDisplayTime.Value = theConfig.ShowKeyDisplayTime;
+            this.numShowKeyFontSize.Value = theConfig.ShowKeyFontSize;
+            this.numSpotlightSize.Value = theConfig.SpotlightSize;
             this.numSpotlightDimOptcity.Value = (decimal)theConfig.SpotlightDimOptcity;
             this.btnPenColor.BackColor = Color.FromArgb(theConfig.PenColor);
-            this.numPenSize.Value = (decimal)theConfig.PenSize;
+            this.numPenSize.Value = theConfig.PenSize;
             this.numPenOptcity.Value = (decimal)theConfig.PenOptcity;
-            this.numMagnifierSize.Value = (decimal)theConfig.MagnifierSize;
-            this.numMagnifierZoomFactor.Value = (decimal)theConfig.MagnifierZoomFactor;
+            this.numMagnifierSize.Value = theConfig.MagnifierSize;
+            this.numMagnifierZoomFactor.Value = theConfig.MagnifierZoomFactor;
             this.chkMagnifierFollowCursor.Checked = theConfig.MagnifierFollowCursor;
 
             mConfig = theConfig;
