@@ -21,13 +21,13 @@ namespace WinMousePose
             this.lblHighlightSpotSize = new System.Windows.Forms.Label();
             this.btnHighlightSpotColor = new System.Windows.Forms.Button();
             this.lblHighlightSpotColor = new System.Windows.Forms.Label();
-            this.numHighlightOptcity = new System.Windows.Forms.NumericUpDown();
-            this.lblHighlightOptcity = new System.Windows.Forms.Label();
+            this.numHighlightOpacity = new System.Windows.Forms.NumericUpDown();
+            this.lblHighlightOpacity = new System.Windows.Forms.Label();
             this.btnClickAnimationLeftColor = new System.Windows.Forms.Button();
             this.lblClickAnimationLeftColor = new System.Windows.Forms.Label();
             this.btnClickAnimationRightColor = new System.Windows.Forms.Button();
             this.lblClickAnimationRightColor = new System.Windows.Forms.Label();
-            this.chkClockAnimationVisible = new System.Windows.Forms.CheckBox();
+            this.chkClickAnimationVisible = new System.Windows.Forms.CheckBox();
             this.numShowKeyDisplayTime = new System.Windows.Forms.NumericUpDown();
             this.lblShowKeyDisplayTime = new System.Windows.Forms.Label();
             this.groupKeys = new System.Windows.Forms.GroupBox();
@@ -36,15 +36,15 @@ namespace WinMousePose
             this.groupSpotlight = new System.Windows.Forms.GroupBox();
             this.numSpotlightSize = new System.Windows.Forms.NumericUpDown();
             this.lblSpotlightSize = new System.Windows.Forms.Label();
-            this.numSpotlightDimOptcity = new System.Windows.Forms.NumericUpDown();
-            this.lblSpotlightDimOptcity = new System.Windows.Forms.Label();
+            this.numSpotlightDimOpacity = new System.Windows.Forms.NumericUpDown();
+            this.lblSpotlightDimOpacity = new System.Windows.Forms.Label();
             this.groupPen = new System.Windows.Forms.GroupBox();
             this.btnPenColor = new System.Windows.Forms.Button();
             this.lblPenColor = new System.Windows.Forms.Label();
             this.numPenSize = new System.Windows.Forms.NumericUpDown();
             this.lblPenSize = new System.Windows.Forms.Label();
-            this.numPenOptcity = new System.Windows.Forms.NumericUpDown();
-            this.lblPenOptcity = new System.Windows.Forms.Label();
+            this.numPenOpacity = new System.Windows.Forms.NumericUpDown();
+            this.lblPenOpacity = new System.Windows.Forms.Label();
             this.groupMagnifier = new System.Windows.Forms.GroupBox();
             this.numMagnifierSize = new System.Windows.Forms.NumericUpDown();
             this.lblMagnifierSize = new System.Windows.Forms.Label();
@@ -54,16 +54,16 @@ namespace WinMousePose
             this.colorDialog1 = new System.Windows.Forms.ColorDialog();
             this.groupHighlight.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numHighlightSpotSize)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numHighlightOptcity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numHighlightOpacity)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numShowKeyDisplayTime)).BeginInit();
             this.groupKeys.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numShowKeyFontSize)).BeginInit();
             this.groupSpotlight.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numSpotlightSize)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numSpotlightDimOptcity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numSpotlightDimOpacity)).BeginInit();
             this.groupPen.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numPenSize)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numPenOptcity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numPenOpacity)).BeginInit();
             this.groupMagnifier.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numMagnifierSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numMagnifierZoomFactor)).BeginInit();
@@ -75,13 +75,13 @@ namespace WinMousePose
             this.groupHighlight.Controls.Add(this.numHighlightSpotSize);
             this.groupHighlight.Controls.Add(this.lblHighlightSpotColor);
             this.groupHighlight.Controls.Add(this.btnHighlightSpotColor);
-            this.groupHighlight.Controls.Add(this.lblHighlightOptcity);
-            this.groupHighlight.Controls.Add(this.numHighlightOptcity);
+            this.groupHighlight.Controls.Add(this.lblHighlightOpacity);
+            this.groupHighlight.Controls.Add(this.numHighlightOpacity);
             this.groupHighlight.Controls.Add(this.lblClickAnimationLeftColor);
             this.groupHighlight.Controls.Add(this.btnClickAnimationLeftColor);
             this.groupHighlight.Controls.Add(this.lblClickAnimationRightColor);
             this.groupHighlight.Controls.Add(this.btnClickAnimationRightColor);
-            this.groupHighlight.Controls.Add(this.chkClockAnimationVisible);
+            this.groupHighlight.Controls.Add(this.chkClickAnimationVisible);
             this.groupHighlight.Controls.Add(this.lblShowKeyDisplayTime);
             this.groupHighlight.Controls.Add(this.numShowKeyDisplayTime);
             this.groupHighlight.Location = new System.Drawing.Point(12, 12);
@@ -120,23 +120,23 @@ namespace WinMousePose
             this.btnHighlightSpotColor.BackColorChanged += new System.EventHandler(this.Setting_Changed);
             this.btnHighlightSpotColor.Click += new System.EventHandler(this.Color_Click);
             // 
-            // lblHighlightOptcity
+            // lblHighlightOpacity
             // 
-            this.lblHighlightOptcity.AutoSize = true;
-            this.lblHighlightOptcity.Location = new System.Drawing.Point(6, 76);
-            this.lblHighlightOptcity.Name = "lblHighlightOptcity";
-            this.lblHighlightOptcity.Text = "Spot opacity:";
+            this.lblHighlightOpacity.AutoSize = true;
+            this.lblHighlightOpacity.Location = new System.Drawing.Point(6, 76);
+            this.lblHighlightOpacity.Name = "lblHighlightOpacity";
+            this.lblHighlightOpacity.Text = "Spot opacity:";
             // 
-            // numHighlightOptcity
+            // numHighlightOpacity
             // 
-            this.numHighlightOptcity.DecimalPlaces = 2;
-            this.numHighlightOptcity.Increment = 0.05M;
-            this.numHighlightOptcity.Location = new System.Drawing.Point(120, 74);
-            this.numHighlightOptcity.Maximum = 1;
-            this.numHighlightOptcity.Minimum = 0.05M;
-            this.numHighlightOptcity.Name = "numHighlightOptcity";
-            this.numHighlightOptcity.Size = new System.Drawing.Size(80, 20);
-            this.numHighlightOptcity.ValueChanged += new System.EventHandler(this.Setting_Changed);
+            this.numHighlightOpacity.DecimalPlaces = 2;
+            this.numHighlightOpacity.Increment = 0.05M;
+            this.numHighlightOpacity.Location = new System.Drawing.Point(120, 74);
+            this.numHighlightOpacity.Maximum = 1;
+            this.numHighlightOpacity.Minimum = 0.05M;
+            this.numHighlightOpacity.Name = "numHighlightOpacity";
+            this.numHighlightOpacity.Size = new System.Drawing.Size(80, 20);
+            this.numHighlightOpacity.ValueChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // lblClickAnimationLeftColor
             // 
@@ -168,13 +168,13 @@ namespace WinMousePose
             this.btnClickAnimationRightColor.BackColorChanged += new System.EventHandler(this.Setting_Changed);
             this.btnClickAnimationRightColor.Click += new System.EventHandler(this.Color_Click);
             // 
-            // chkClockAnimationVisible
+            // chkClickAnimationVisible
             // 
-            this.chkClockAnimationVisible.AutoSize = true;
-            this.chkClockAnimationVisible.Location = new System.Drawing.Point(9, 156);
-            this.chkClockAnimationVisible.Name = "chkClockAnimationVisible";
-            this.chkClockAnimationVisible.Text = "Click animation";
-            this.chkClockAnimationVisible.CheckedChanged += new System.EventHandler(this.Setting_Changed);
+            this.chkClickAnimationVisible.AutoSize = true;
+            this.chkClickAnimationVisible.Location = new System.Drawing.Point(9, 156);
+            this.chkClickAnimationVisible.Name = "chkClickAnimationVisible";
+            this.chkClickAnimationVisible.Text = "Click animation";
+            this.chkClickAnimationVisible.CheckedChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // lblShowKeyDisplayTime
             // 
@@ -221,8 +221,8 @@ namespace WinMousePose
             // 
             this.groupSpotlight.Controls.Add(this.lblSpotlightSize);
             this.groupSpotlight.Controls.Add(this.numSpotlightSize);
-            this.groupSpotlight.Controls.Add(this.lblSpotlightDimOptcity);
-            this.groupSpotlight.Controls.Add(this.numSpotlightDimOptcity);
+            this.groupSpotlight.Controls.Add(this.lblSpotlightDimOpacity);
+            this.groupSpotlight.Controls.Add(this.numSpotlightDimOpacity);
             this.groupSpotlight.Location = new System.Drawing.Point(234, 74);
             this.groupSpotlight.Name = "groupSpotlight";
             this.groupSpotlight.Size = new System.Drawing.Size(210, 76);
@@ -245,23 +245,23 @@ namespace WinMousePose
             this.numSpotlightSize.Size = new System.Drawing.Size(80, 20);
             this.numSpotlightSize.ValueChanged += new System.EventHandler(this.Setting_Changed);
             // 
-            // lblSpotlightDimOptcity
+            // lblSpotlightDimOpacity
             // 
-            this.lblSpotlightDimOptcity.AutoSize = true;
-            this.lblSpotlightDimOptcity.Location = new System.Drawing.Point(6, 49);
-            this.lblSpotlightDimOptcity.Name = "lblSpotlightDimOptcity";
-            this.lblSpotlightDimOptcity.Text = "Dim opacity:";
+            this.lblSpotlightDimOpacity.AutoSize = true;
+            this.lblSpotlightDimOpacity.Location = new System.Drawing.Point(6, 49);
+            this.lblSpotlightDimOpacity.Name = "lblSpotlightDimOpacity";
+            this.lblSpotlightDimOpacity.Text = "Dim opacity:";
             // 
-            // numSpotlightDimOptcity
+            // numSpotlightDimOpacity
             // 
-            this.numSpotlightDimOptcity.DecimalPlaces = 2;
-            this.numSpotlightDimOptcity.Increment = 0.05M;
-            this.numSpotlightDimOptcity.Location = new System.Drawing.Point(120, 47);
-            this.numSpotlightDimOptcity.Maximum = 1;
-            this.numSpotlightDimOptcity.Minimum = 0.05M;
-            this.numSpotlightDimOptcity.Name = "numSpotlightDimOptcity";
-            this.numSpotlightDimOptcity.Size = new System.Drawing.Size(80, 20);
-            this.numSpotlightDimOptcity.ValueChanged += new System.EventHandler(this.Setting_Changed);
+            this.numSpotlightDimOpacity.DecimalPlaces = 2;
+            this.numSpotlightDimOpacity.Increment = 0.05M;
+            this.numSpotlightDimOpacity.Location = new System.Drawing.Point(120, 47);
+            this.numSpotlightDimOpacity.Maximum = 1;
+            this.numSpotlightDimOpacity.Minimum = 0.05M;
+            this.numSpotlightDimOpacity.Name = "numSpotlightDimOpacity";
+            this.numSpotlightDimOpacity.Size = new System.Drawing.Size(80, 20);
+            this.numSpotlightDimOpacity.ValueChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // groupPen
             // 
@@ -269,8 +269,8 @@ namespace WinMousePose
             this.groupPen.Controls.Add(this.btnPenColor);
             this.groupPen.Controls.Add(this.lblPenSize);
             this.groupPen.Controls.Add(this.numPenSize);
-            this.groupPen.Controls.Add(this.lblPenOptcity);
-            this.groupPen.Controls.Add(this.numPenOptcity);
+            this.groupPen.Controls.Add(this.lblPenOpacity);
+            this.groupPen.Controls.Add(this.numPenOpacity);
             this.groupPen.Location = new System.Drawing.Point(234, 163);
             this.groupPen.Name = "groupPen";
             this.groupPen.Size = new System.Drawing.Size(210, 103);
@@ -307,23 +307,23 @@ namespace WinMousePose
             this.numPenSize.Size = new System.Drawing.Size(80, 20);
             this.numPenSize.ValueChanged += new System.EventHandler(this.Setting_Changed);
             // 
-            // lblPenOptcity
+            // lblPenOpacity
             // 
-            this.lblPenOptcity.AutoSize = true;
-            this.lblPenOptcity.Location = new System.Drawing.Point(6, 76);
-            this.lblPenOptcity.Name = "lblPenOptcity";
-            this.lblPenOptcity.Text = "Layer opacity:";
+            this.lblPenOpacity.AutoSize = true;
+            this.lblPenOpacity.Location = new System.Drawing.Point(6, 76);
+            this.lblPenOpacity.Name = "lblPenOpacity";
+            this.lblPenOpacity.Text = "Layer opacity:";
             // 
-            // numPenOptcity
+            // numPenOpacity
             // 
-            this.numPenOptcity.DecimalPlaces = 2;
-            this.numPenOptcity.Increment = 0.05M;
-            this.numPenOptcity.Location = new System.Drawing.Point(120, 74);
-            this.numPenOptcity.Maximum = 1;
-            this.numPenOptcity.Minimum = 0.05M;
-            this.numPenOptcity.Name = "numPenOptcity";
-            this.numPenOptcity.Size = new System.Drawing.Size(80, 20);
-            this.numPenOptcity.ValueChanged += new System.EventHandler(this.Setting_Changed);
+            this.numPenOpacity.DecimalPlaces = 2;
+            this.numPenOpacity.Increment = 0.05M;
+            this.numPenOpacity.Location = new System.Drawing.Point(120, 74);
+            this.numPenOpacity.Maximum = 1;
+            this.numPenOpacity.Minimum = 0.05M;
+            this.numPenOpacity.Name = "numPenOpacity";
+            this.numPenOpacity.Size = new System.Drawing.Size(80, 20);
+            this.numPenOpacity.ValueChanged += new System.EventHandler(this.Setting_Changed);
             // 
             // groupMagnifier
             // 
@@ -399,7 +399,7 @@ namespace WinMousePose
             this.groupHighlight.ResumeLayout(false);
             this.groupHighlight.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numHighlightSpotSize)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numHighlightOptcity)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numHighlightOpacity)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numShowKeyDisplayTime)).EndInit();
             this.groupKeys.ResumeLayout(false);
             this.groupKeys.PerformLayout();
@@ -407,11 +407,11 @@ namespace WinMousePose
             this.groupSpotlight.ResumeLayout(false);
             this.groupSpotlight.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numSpotlightSize)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numSpotlightDimOptcity)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numSpotlightDimOpacity)).EndInit();
             this.groupPen.ResumeLayout(false);
             this.groupPen.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numPenSize)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numPenOptcity)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numPenOpacity)).EndInit();
             this.groupMagnifier.ResumeLayout(false);
             this.groupMagnifier.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numMagnifierSize)).EndInit();
@@ -424,13 +424,13 @@ namespace WinMousePose
         private System.Windows.Forms.Label lblHighlightSpotSize;
         private System.Windows.Forms.Button btnHighlightSpotColor;
         private System.Windows.Forms.Label lblHighlightSpotColor;
-        private System.Windows.Forms.NumericUpDown numHighlightOptcity;
-        private System.Windows.Forms.Label lblHighlightOptcity;
+        private System.Windows.Forms.NumericUpDown numHighlightOpacity;
+        private System.Windows.Forms.Label lblHighlightOpacity;
         private System.Windows.Forms.Button btnClickAnimationLeftColor;
         private System.Windows.Forms.Label lblClickAnimationLeftColor;
         private System.Windows.Forms.Button btnClickAnimationRightColor;
         private System.Windows.Forms.Label lblClickAnimationRightColor;
-        private System.Windows.Forms.CheckBox chkClockAnimationVisible;
+        private System.Windows.Forms.CheckBox chkClickAnimationVisible;
         private System.Windows.Forms.NumericUpDown numShowKeyDisplayTime;
         private System.Windows.Forms.Label lblShowKeyDisplayTime;
         private System.Windows.Forms.GroupBox groupKeys;
@@ -439,15 +439,15 @@ namespace WinMousePose
         private System.Windows.Forms.GroupBox groupSpotlight;
         private System.Windows.Forms.NumericUpDown numSpotlightSize;
         private System.Windows.Forms.Label lblSpotlightSize;
-        private System.Windows.Forms.NumericUpDown numSpotlightDimOptcity;
-        private System.Windows.Forms.Label lblSpotlightDimOptcity;
+        private System.Windows.Forms.NumericUpDown numSpotlightDimOpacity;
+        private System.Windows.Forms.Label lblSpotlightDimOpacity;
         private System.Windows.Forms.GroupBox groupPen;
         private System.Windows.Forms.Button btnPenColor;
         private System.Windows.Forms.Label lblPenColor;
         private System.Windows.Forms.NumericUpDown numPenSize;
         private System.Windows.Forms.Label lblPenSize;
-        private System.Windows.Forms.NumericUpDown numPenOptcity;
-        private System.Windows.Forms.Label lblPenOptcity;
+        private System.Windows.Forms.NumericUpDown numPenOpacity;
+        private System.Windows.Forms.Label lblPenOpacity;
         private System.Windows.Forms.GroupBox groupMagnifier;
         private System.Windows.Forms.NumericUpDown numMagnifierSize;
         private System.Windows.Forms.Label lblMagnifierSize;

@@ -17,17 +17,17 @@ namespace WinMousePose
             // The controls are filled before mConfig is set, so filling them changes no setting.
             this.numHighlightSpotSize.Value = theConfig.HighlightSpotSize;
             this.btnHighlightSpotColor.BackColor = Color.FromArgb(theConfig.HighlightSpotColor);
-            this.numHighlightOptcity.Value = (decimal)theConfig.HighlightOptcity;
+            this.numHighlightOpacity.Value = (decimal)theConfig.HighlightOptcity;
             this.btnClickAnimationLeftColor.BackColor = Color.FromArgb(theConfig.ClickAnimationLeftColor);
             this.btnClickAnimationRightColor.BackColor = Color.FromArgb(theConfig.ClickAnimationRightColor);
-            this.chkClockAnimationVisible.Checked = theConfig.ClockAnimationVisible;
+            this.chkClickAnimationVisible.Checked = theConfig.ClockAnimationVisible;
             this.numShowKeyDisplayTime.Value = theConfig.ShowKeyDisplayTime;
             this.numShowKeyFontSize.Value = theConfig.ShowKeyFontSize;
             this.numSpotlightSize.Value = theConfig.SpotlightSize;
-            this.numSpotlightDimOptcity.Value = (decimal)theConfig.SpotlightDimOptcity;
+            this.numSpotlightDimOpacity.Value = (decimal)theConfig.SpotlightDimOptcity;
             this.btnPenColor.BackColor = Color.FromArgb(theConfig.PenColor);
             this.numPenSize.Value = theConfig.PenSize;
-            this.numPenOptcity.Value = (decimal)theConfig.PenOptcity;
+            this.numPenOpacity.Value = (decimal)theConfig.PenOptcity;
             this.numMagnifierSize.Value = theConfig.MagnifierSize;
             this.numMagnifierZoomFactor.Value = theConfig.MagnifierZoomFactor;
             this.chkMagnifierFollowCursor.Checked = theConfig.MagnifierFollowCursor;
@@ -47,17 +47,17 @@ namespace WinMousePose
 
             mConfig.HighlightSpotSize = (int)this.numHighlightSpotSize.Value;
             mConfig.HighlightSpotColor = this.btnHighlightSpotColor.BackColor.ToArgb();
-            mConfig.HighlightOptcity = (double)this.numHighlightOptcity.Value;
+            mConfig.HighlightOptcity = (double)this.numHighlightOpacity.Value;
             mConfig.ClickAnimationLeftColor = this.btnClickAnimationLeftColor.BackColor.ToArgb();
             mConfig.ClickAnimationRightColor = this.btnClickAnimationRightColor.BackColor.ToArgb();
-            mConfig.ClockAnimationVisible = this.chkClockAnimationVisible.Checked;
+            mConfig.ClockAnimationVisible = this.chkClickAnimationVisible.Checked;
             mConfig.ShowKeyDisplayTime = (int)this.numShowKeyDisplayTime.Value;
             mConfig.ShowKeyFontSize = (int)this.numShowKeyFontSize.Value;
             mConfig.SpotlightSize = (int)this.numSpotlightSize.Value;
-            mConfig.SpotlightDimOptcity = (double)this.numSpotlightDimOptcity.Value;
+            mConfig.SpotlightDimOptcity = (double)this.numSpotlightDimOpacity.Value;
             mConfig.PenColor = this.btnPenColor.BackColor.ToArgb();
             mConfig.PenSize = (int)this.numPenSize.Value;
-            mConfig.PenOptcity = (double)this.numPenOptcity.Value;
+            mConfig.PenOptcity = (double)this.numPenOpacity.Value;
             mConfig.MagnifierSize = (int)this.numMagnifierSize.Value;
             mConfig.MagnifierZoomFactor = (int)this.numMagnifierZoomFactor.Value;
             mConfig.MagnifierFollowCursor = this.chkMagnifierFollowCursor.Checked;
