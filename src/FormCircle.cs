@@ -19,10 +19,10 @@ namespace WinMousePose
 				TopMost = true;
 				Width = 50;
 				Height = 50;
-				RcreateFormEdge();
+				RecreateFormEdge();
 		}
 
-		public void RcreateFormEdge()
+		public void RecreateFormEdge()
 		{
 			GraphicsPath path2 = new GraphicsPath();
 

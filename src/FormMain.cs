@@ -67,7 +67,7 @@ namespace WinMousePose
             _light.BackColor = System.Drawing.Color.FromArgb(mConfig.HighlightSpotColor);
             _light.Width = mConfig.HighlightSpotSize;
             _light.Height = mConfig.HighlightSpotSize;
-            _light.RcreateFormEdge();
+            _light.RecreateFormEdge();
 
             // The display time is in seconds and the timer takes milliseconds, so 2 becomes 2000.
             this.timer2.Interval = mConfig.ShowKeyDisplayTime * 1000;

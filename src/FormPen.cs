@@ -82,7 +82,7 @@ namespace WinMousePose
             this.Height = this.mConfig.PenSize;
             // The region has to be rebuilt after Width and Height change, because the old ellipse
             // keeps its old size.
-            this.RcreateFormEdge();
+            this.RecreateFormEdge();
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace WinMousePose
         /// <summary>
         /// 让画笔不挤挡在鼠标操作焦点上.
         /// </summary>
-        public void RcreateFormEdge()
+        public void RecreateFormEdge()
         {
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             // The ellipse fills the whole window size, so the square form shows as a round spot

@@ -24,16 +24,16 @@ namespace WinMousePose
 		void mConfig_Changed()
 		{
 			Opacity = mConfig.SpotlightDimOptcity;
-			RcreateFormEdge();
+			RecreateFormEdge();
 		}
 
 		void timer1_Tick(object sender, EventArgs e)
 		{
-			RcreateFormEdge();
+			RecreateFormEdge();
 		}
 
 		// The dark layer covers the screen but for a round hole of SpotlightSize centred on the pointer.
-		public void RcreateFormEdge()
+		public void RecreateFormEdge()
 		{
 			Point pt = Cursor.Position;
 			pt.Offset(-Left, -Top);
